@@ -1,0 +1,130 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+using System.ComponentModel;
+using pelmefen.Graphics.Common;
+
+namespace pelmefen.Graphics
+{
+
+    [ToolboxBitmap(typeof(ColorSelector))]
+    [DefaultProperty("ForegroundColor")]
+    public partial class ColorSelector : UserControl
+    {
+        private EventHandler ForegroundColorChanging;
+        private EventHandler BackgroundColorChanging;
+
+        /// <summary>
+        /// Runs before the constructor body, so the palette exists when it is assigned.
+        /// Type.GetType returns null if the class is renamed or moved to another namespace. The
+        /// resource name must match the embedded manifest name exactly.
+        /// </summary>
+        Bitmap palette = AllaviaResource.LoadBitmap(Type.GetType("pelmefen.Graphics.ColorSelector"), "pelmefen.Graphics.Resources.Palette.bmp");
+
+        public ColorSelector()
+        {
+            InitializeComponent();
+            // No handlers can be attached yet, so no events fire here.
+            ForegroundColor = fgColorPanel.BackColor;
+            BackgroundColor = bgColorPanel.BackColor;
+            paletteBox.Image = palette;
+        }
+
+        [Description("Returns selected foreground color")]
+        [DefaultValue(typeof(Color), "WindowText")]
+        public Color ForegroundColor
+        {
+            get
+            {
+                return fgColorPanel.BackColor;
+            }
+            set
+            {
+                fgColorPanel.BackColor = value;
+                // Fires on every set, even if the colour is unchanged, after the panel already
+                // shows the new colour.
+                if (ForegroundColorChanging != null)
+                {
+                    ForegroundColorChanging.Invoke(this, new EventArgs());
+
+                }
+            }
+        }
+
+        [DefaultValue(typeof(Color), "Window")]
+        [Description("Returns selected background color")]
+        public Color BackgroundColor
+        {
+            get
+            {
+                return bgColorPanel.BackColor;
+            }
+            set
+            {
+                bgColorPanel.BackColor = value;
+                if (BackgroundColorChanging != null)
+                {
+                    BackgroundColorChanging.Invoke(this, new EventArgs());
+                }
+            }
+        }
+
+        public event EventHandler ForegroundColorChanged
+        {
+            add { ForegroundColorChanging += value; }
+            remove { ForegroundColorChanging -= value; }
+        }
+
+        public event EventHandler BackgroundColorChanged
+        {
+            add { BackgroundColorChanging += value; }
+            remove { BackgroundColorChanging -= value; }
+        }
+
+        void paletteBox_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            if (e.Button == System.Windows.Forms.MouseButtons.Left)
+            {
+                // Treats box coordinates as bitmap coordinates, so the bitmap must cover the whole
+                // 45x96 box. GetPixel throws for points outside it.
+                ForegroundColor = palette.GetPixel(e.X, e.Y);
+            }
+            // Other buttons leave both colours unchanged.
+            if (e.Button == System.Windows.Forms.MouseButtons.Right)
+            {
+                BackgroundColor = palette.GetPixel(e.X, e.Y);
+            }
+        }
+
+        void fgColorPanel_DoubleClick(object sender, EventArgs e)
+        {
+            ColorDialog colorPicker = new ColorDialog();
+            colorPicker.Color = fgColorPanel.BackColor;
+            // Cancel leaves the colour unchanged and raises no event.
+            if (colorPicker.ShowDialog() == DialogResult.OK)
+            {
+                ForegroundColor = colorPicker.Color;
+            }
+        }
+
+        void bgColorPanel_DoubleClick(object sender, EventArgs e)
+        {
+            ColorDialog colorPicker = new ColorDialog();
+            colorPicker.Color = bgColorPanel.BackColor;
+            if (colorPicker.ShowDialog() == DialogResult.OK)
+            {
+                BackgroundColor = colorPicker.Color;
+            }
+        }
+
+        void changeButton_Click(object sender, EventArgs e)
+        {
+            // Each event fires once. While ForegroundColorChanged runs, both panels still show the
+            // same colour.
+            Color color = ForegroundColor;
+            ForegroundColor = BackgroundColor;
+            BackgroundColor = color;
+        }
+    }
+}
