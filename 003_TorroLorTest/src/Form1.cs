@@ -423,6 +423,19 @@ namespace TorroLorTest {
             }
         }
 
+        /// <summary>
+        /// Puts the selected columns back on their inherited colour, font and alignment, and
+        /// enables them again.
+        /// </summary>
+        private void button8_Click_1(object sender, EventArgs e) {
+            for (int c = this.torroLor1.SelectedRect.X; c < this.torroLor1.SelectedRect.X + this.torroLor1.SelectedRect.Width; c++) {
+                this.torroLor1.ColumnProperty[c].UseLocalColors = false;
+                this.torroLor1.ColumnProperty[c].UseLocalFont = false;
+                this.torroLor1.ColumnProperty[c].UseLocalAlignment = false;
+                this.torroLor1.ColumnProperty[c].Enabled = true;
+            }
+        }
+
         private void colEnabledCheckBox_CheckedChanged(object sender, EventArgs e) {
             for (int c = this.torroLor1.SelectedRect.X; c < this.torroLor1.SelectedRect.X + this.torroLor1.SelectedRect.Width; c++) {
                 // Columns are walked using X and Width of the selection, the same way rows use Y
@@ -659,6 +672,7 @@ namespace TorroLorTest {
             this.button8.TabIndex = 23;
             this.button8.Text = "Reset";
             this.button8.UseVisualStyleBackColor = true;
+            this.button8.Click += new System.EventHandler(this.button8_Click_1);
             // 
             // colBackgroundColorPanel
             // 

@@ -330,8 +330,10 @@ namespace pelmefen.TorroLor
 		/// <returns>true on success, invalid data passed in out of control will result false</returns>
 		public bool GetDataFrom(Control control)
 		{
-			// Validation runs before any assignment, so a rejected value leaves Data unchanged.
-			if (!ValidateData(control.Text))
+			// Validation runs before any assignment, so a rejected value leaves Data unchanged. A
+			// check box holds its value in Checked, not in its text.
+			string text = (control is CheckBox) ? ((CheckBox)control).Checked.ToString() : control.Text;
+			if (!ValidateData(text))
 			{
 				return false;
 			}

@@ -1285,6 +1285,9 @@ namespace pelmefen.TorroLor
 		/// <param name="e">Keyboard state</param>
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            // The actions are carried out here, once a key press; IsInputKey may be asked more
+            // than once for the same key.
+            HandleGridKey(e.KeyData);
             base.OnKeyDown(e);
         }
 
@@ -1296,33 +1299,50 @@ namespace pelmefen.TorroLor
 		protected override bool IsInputKey(Keys keyData)
         {
             // Overriding IsInputKey makes arrow keys and Return reach this control instead of
-            // moving focus. The actions are carried out here, not in OnKeyDown.
+            // moving focus.
+            switch (keyData)
+            {
+                case Keys.Return:
+                case Keys.Left:
+                case Keys.Right:
+                case Keys.Up:
+                case Keys.Down:
+                    return true;
+                default:
+                    return base.IsInputKey(keyData);
+            }
+        }
+
+		/// <summary>
+		/// Carry out the action of Return or an arrow key
+		/// </summary>
+		/// <param name="keyData">Keyboard state</param>
+		private void HandleGridKey(Keys keyData)
+        {
             Keys aKey = keyData;
             switch (aKey)
             {
                 case Keys.Return:
                     PerfomRequiredActionOnSelect();
-					return true;
+					break;
                 case Keys.Left:
                     // Left stops at the first column after the fixed ones. Because the comparison
                     // is strict, with FixedColCount 1 the selection stops at column 1.
                     if (this.selectedCell.X > FixedColCount)
                         SelectCell(new Point(SelectedCol - 1, SelectedRow), true);
-                    return true;
+                    break;
                 case Keys.Right:
                     if (this.selectedCell.X < (ColCount - 1))
                         SelectCell(new Point(((SelectedCol + 1) < this.fixedColCount) ? this.fixedColCount : (SelectedCol + 1), (SelectedRow == -1)?fixedColCount:SelectedRow), true);
-                    return true;
+                    break;
                 case Keys.Up:
                     if (this.selectedCell.Y > FixedRowCount)
                         SelectCell(new Point(SelectedCol, SelectedRow - 1), true);
-                    return true;
+                    break;
                 case Keys.Down:
                     if (this.selectedCell.Y < (RowCount - 1))
                         SelectCell(new Point((SelectedCol == -1)?fixedRowCount:SelectedCol, ((SelectedRow + 1) < this.fixedRowCount) ? this.fixedRowCount : (SelectedRow + 1)), true);
-                    return true;
-                default:
-                    return base.IsInputKey(keyData);
+                    break;
             }
         }
 
