@@ -13,6 +13,9 @@ namespace pelmefen.Tests
         public void TheColorSelectorSetsSwapsAndReportsItsColours()
         {
             ColorSelector selector = new ColorSelector();
+            Form form = new Form();
+            form.Controls.Add(selector);
+            form.Show();
             PictureBox palette = Ui.Field<PictureBox>(selector, "paletteBox");
             Bitmap swatches = (Bitmap)palette.Image;
             int foreground = 0, background = 0;
@@ -32,6 +35,11 @@ namespace pelmefen.Tests
             Assert.Equal(first, selector.BackgroundColor);
             Assert.Equal(swatches.GetPixel(20, 80), selector.ForegroundColor);
             Assert.Equal(new[] { 2, 2 }, new[] { foreground, background });
+
+            // The far corner of the box, at its laid-out size, picks the last swatch.
+            Ui.Mouse(palette, "Down", MouseButtons.Left, palette.Width - 1, palette.Height - 1);
+            Assert.Equal(swatches.GetPixel(44, 95), selector.ForegroundColor);
+            form.Dispose();
         }
 
         [Fact]

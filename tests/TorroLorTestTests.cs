@@ -163,6 +163,10 @@ namespace pelmefen.Tests
             Ui.Key(editor, Keys.Escape);
             Assert.Equal("hello", grid[2, 3].Data);
             Assert.False(grid.IsEditMode);
+
+            // The editor had the focus; a click on a cell gives it back to the grid.
+            SelectBlock(2, 4, 2, 4);
+            Assert.True(grid.Focused);
         }
 
         [Fact]

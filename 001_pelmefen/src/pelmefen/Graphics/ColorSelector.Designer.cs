@@ -49,6 +49,7 @@ namespace pelmefen.Graphics
             this.paletteBox.Location = new System.Drawing.Point(2, 46);
             this.paletteBox.MouseDown += new MouseEventHandler(paletteBox_MouseDown);
             this.paletteBox.Size = new System.Drawing.Size(45, 96);
+            this.paletteBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.paletteBox.TabIndex = 0;
             this.paletteBox.TabStop = false;
             //

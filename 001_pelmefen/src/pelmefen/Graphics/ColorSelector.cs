@@ -84,16 +84,17 @@ namespace pelmefen.Graphics
 
         void paletteBox_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
+            // The box shows the bitmap stretched, so the click point is scaled from the box's size
+            // to the bitmap's.
+            Point point = new Point(e.X * palette.Width / paletteBox.Width, e.Y * palette.Height / paletteBox.Height);
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                // Treats box coordinates as bitmap coordinates, so the bitmap must cover the whole
-                // 45x96 box. GetPixel throws for points outside it.
-                ForegroundColor = palette.GetPixel(e.X, e.Y);
+                ForegroundColor = palette.GetPixel(point.X, point.Y);
             }
             // Other buttons leave both colours unchanged.
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
-                BackgroundColor = palette.GetPixel(e.X, e.Y);
+                BackgroundColor = palette.GetPixel(point.X, point.Y);
             }
         }
 

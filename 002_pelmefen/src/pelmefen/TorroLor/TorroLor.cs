@@ -1196,6 +1196,7 @@ namespace pelmefen.TorroLor
         {
             if (this.IsEditMode)
                 ExitEditMode();
+            Focus();
 
             // Clicks on the very last pixel column or row are pulled back by one pixel, so the hit
             // test does not miss the cell there.
