@@ -64,6 +64,17 @@ namespace pelmefen.Tests
         }
 
         [Fact]
+        public void ADragPastTheTopOfAScrolledGridSelectsNoNegativeRow()
+        {
+            grid.RowCount = 30;
+            grid.AutoScrollPosition = new Point(0, 5 * 16);
+            grid.Refresh();
+            Ui.Mouse(grid, "Down", MouseButtons.Left, 2 * 64 + 10, 3 * 16 + 5);
+            Ui.Mouse(grid, "Move", MouseButtons.Left, 2 * 64 + 10, -20);
+            Assert.True(grid.SelectedRect.Y >= 0);
+        }
+
+        [Fact]
         public void DecorationAndBehaviorExpandInAPropertyGrid()
         {
             PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(grid);

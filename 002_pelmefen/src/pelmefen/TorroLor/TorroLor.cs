@@ -513,7 +513,7 @@ namespace pelmefen.TorroLor
         {
             Point cellPos = GetCellPositionAt(x, y);
             // Cells inside the fixed header rows or columns cannot be selected by clicking.
-            bool undrag = ((cellPos.X + showOriginCell.X) < fixedColCount || ((cellPos.Y + showOriginCell.Y) < fixedRowCount));
+            bool undrag = (cellPos.X < fixedColCount || cellPos.Y < fixedRowCount);
             if (!undrag)
                 SelectCell(cellPos, true);
         }
@@ -1030,7 +1030,7 @@ namespace pelmefen.TorroLor
             Point selectedPosition = GetCellPositionAt(e.X, e.Y);
             Rectangle multiselectRect = new Rectangle();
             // While dragging into a fixed header area the selection is left unchanged.
-            bool undrag = ((selectedPosition.X + showOriginCell.X) < fixedColCount || ((selectedPosition.Y + showOriginCell.Y) < fixedRowCount));
+            bool undrag = (selectedPosition.X < fixedColCount || selectedPosition.Y < fixedRowCount);
             if (!undrag)
             {
                 // The block spans from the anchor, which is the selected cell, to the cell under
@@ -1201,7 +1201,7 @@ namespace pelmefen.TorroLor
             // Clicks on the very last pixel column or row are pulled back by one pixel, so the hit
             // test does not miss the cell there.
             Point position = GetCellPositionAt((e.X >= (ClientSize.Width - 1))?e.X-1:e.X, (e.Y >= (ClientSize.Height - 1))?e.Y-1:e.Y);
-            bool undrag = ((position.X + showOriginCell.X) < fixedColCount || ((position.Y + showOriginCell.Y) < fixedRowCount));
+            bool undrag = (position.X < fixedColCount || position.Y < fixedRowCount);
             if (!undrag)
             {
                 SelectCell(position, true);
