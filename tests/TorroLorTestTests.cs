@@ -114,6 +114,12 @@ namespace pelmefen.Tests
             columns.Text = "many";
             Ui.Call(columns, "OnLeave", EventArgs.Empty);
             Assert.Equal(12, grid.ColCount);
+
+            grid.AutoScrollPosition = new Point(6 * 64, 20 * 16);
+            grid.Refresh();
+            rows.Text = "5";
+            Ui.Call(rows, "OnLeave", EventArgs.Empty);
+            Assert.Equal(5, grid.RowCount);
         }
 
         [Fact]
@@ -322,6 +328,8 @@ namespace pelmefen.Tests
             grid[4, 6].HorizontalTextAlignment = HorizontalTextAlignment.Left;
             grid[4, 6].UseLocalAlignment = true;
             Assert.Equal(HorizontalTextAlignment.Left, align(4, 6));
+            grid[2, 2].HorizontalTextAlignment = HorizontalTextAlignment.Right;
+            Assert.Equal(HorizontalTextAlignment.Right, align(2, 2));
         }
     }
 }

@@ -146,8 +146,8 @@ namespace TorroLorTest {
             for (int c = this.torroLor1.SelectedRect.X; c < this.torroLor1.SelectedRect.X + this.torroLor1.SelectedRect.Width; c++) {
                 for (int r = this.torroLor1.SelectedRect.Y; r < this.torroLor1.SelectedRect.Y + this.torroLor1.SelectedRect.Height; r++) {
                     this.torroLor1[c, r].HorizontalTextAlignment = alignment;
-                    // The per-cell alignment only takes effect once UseLocalAlignment is set;
-                    // without the flag the cell keeps the alignment it inherits.
+                    // Setting the alignment turns UseLocalAlignment on as well; it is set here too,
+                    // as the row and column passes do.
                     this.torroLor1[c, r].UseLocalAlignment = true;
                 }
             }
@@ -348,6 +348,7 @@ namespace TorroLorTest {
             // One Image object is loaded from the chosen file and shared by every image cell it is
             // assigned to.
             Image image = Image.FromFile(openFileDialog.FileName);
+            bool imageUsed = false;
 
             for (int c = this.torroLor1.SelectedRect.X; c < this.torroLor1.SelectedRect.X + this.torroLor1.SelectedRect.Width; c++) {
                 for (int r = this.torroLor1.SelectedRect.Y; r < this.torroLor1.SelectedRect.Y + this.torroLor1.SelectedRect.Height; r++) {
@@ -355,9 +356,13 @@ namespace TorroLorTest {
                     // selection receive the picture.
                     if (this.torroLor1[c, r].Kind == CellKind.Image) {
                         this.torroLor1[c, r].Data = image;
+                        imageUsed = true;
                     }
                     this.torroLor1.Invalidate();
                 }
+            }
+            if (!imageUsed) {
+                image.Dispose();
             }
         }
 

@@ -107,6 +107,7 @@ namespace pelmefen.Graphics
             {
                 ForegroundColor = colorPicker.Color;
             }
+            colorPicker.Dispose();
         }
 
         void bgColorPanel_DoubleClick(object sender, EventArgs e)
@@ -117,6 +118,7 @@ namespace pelmefen.Graphics
             {
                 BackgroundColor = colorPicker.Color;
             }
+            colorPicker.Dispose();
         }
 
         void changeButton_Click(object sender, EventArgs e)

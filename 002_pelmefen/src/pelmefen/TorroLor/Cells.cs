@@ -193,7 +193,7 @@ namespace pelmefen.TorroLor
 			set 
 			{ 
 				alignment = value;
-				UseLocalAlignment = false;
+				UseLocalAlignment = true;
 			}
 		}
 

@@ -164,14 +164,15 @@ namespace pelmefen.TorroLor
         /// <param name="disposing">True if method is called from Dispose. False if method is called from the finalizer</param>
         protected override void Dispose(bool disposing)
         {
-            // Only managed components are released here; the grid bitmap is not disposed in this
-            // method.
+            // Managed components and the grid bitmap are released here.
             if (disposing)
             {
                 if (components != null)
                 {
                     components.Dispose();
                 }
+                if (gridBitmap != null)
+                    gridBitmap.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -568,12 +569,17 @@ namespace pelmefen.TorroLor
             // The bitmap is only replaced when the control has grown, so after shrinking the old,
             // larger bitmap is kept.
             if (gridBitmap == null || gridBitmap.Width < this.Width || gridBitmap.Height < this.Height)
+            {
+                if (gridBitmap != null)
+                    gridBitmap.Dispose();
                 gridBitmap = new Bitmap(this.Width, this.Height);
+            }
 
             // The bitmap is drawn off screen first and then copied to the window in one step.
-            DrawGrid(Graphics.FromImage(gridBitmap));
-            Graphics g = Graphics.FromHwnd(this.Handle);
-            g.DrawImage(gridBitmap, 0, 0);
+            using (Graphics bitmapGraphics = Graphics.FromImage(gridBitmap))
+                DrawGrid(bitmapGraphics);
+            using (Graphics g = Graphics.FromHwnd(this.Handle))
+                g.DrawImage(gridBitmap, 0, 0);
         }
         #endregion
 
@@ -1014,7 +1020,7 @@ namespace pelmefen.TorroLor
             {
                 // If the content from the first visible cell onward no longer fills the control,
                 // the whole control is invalidated so the area left uncovered is cleared.
-                if (((AxisProperties)RowPropertyList[RowCount - 1]).Offset + ((AxisProperties)RowPropertyList[RowCount - 1]).Length - ((AxisProperties)RowPropertyList[showOriginCell.Y]).Offset < Height || ((AxisProperties)columnPropertyList[ColCount - 1]).Offset + ((AxisProperties)columnPropertyList[ColCount - 1]).Length - ((AxisProperties)columnPropertyList[showOriginCell.X]).Offset < Width)
+                if (((AxisProperties)RowPropertyList[RowCount - 1]).Offset + ((AxisProperties)RowPropertyList[RowCount - 1]).Length - ((AxisProperties)RowPropertyList[Math.Min(showOriginCell.Y, RowCount - 1)]).Offset < Height || ((AxisProperties)columnPropertyList[ColCount - 1]).Offset + ((AxisProperties)columnPropertyList[ColCount - 1]).Length - ((AxisProperties)columnPropertyList[Math.Min(showOriginCell.X, ColCount - 1)]).Offset < Width)
                     Invalidate();
                 // The extra pixel leaves room for the last right or bottom grid line.
                 AutoScrollMinSize = new Size(((AxisProperties)columnPropertyList[ColCount - 1]).Offset + ((AxisProperties)columnPropertyList[ColCount - 1]).Length + 1, ((AxisProperties)RowPropertyList[RowCount - 1]).Offset + ((AxisProperties)RowPropertyList[RowCount - 1]).Length + 1);
@@ -1062,7 +1068,7 @@ namespace pelmefen.TorroLor
 
             Point cellPosition = GetCellPositionAt(x, y);
             // The resize cursor is offered only when the point is inside a fixed row or column.
-            if ((cellPosition.X > fixedColCount) && (cellPosition.Y > fixedRowCount))
+            if ((cellPosition.X >= fixedColCount) && (cellPosition.Y >= fixedRowCount))
                 return;
 
             x += showPixelOfset.X;
@@ -1334,7 +1340,7 @@ namespace pelmefen.TorroLor
                     break;
                 case Keys.Right:
                     if (this.selectedCell.X < (ColCount - 1))
-                        SelectCell(new Point(((SelectedCol + 1) < this.fixedColCount) ? this.fixedColCount : (SelectedCol + 1), (SelectedRow == -1)?fixedColCount:SelectedRow), true);
+                        SelectCell(new Point(((SelectedCol + 1) < this.fixedColCount) ? this.fixedColCount : (SelectedCol + 1), (SelectedRow == -1)?fixedRowCount:SelectedRow), true);
                     break;
                 case Keys.Up:
                     if (this.selectedCell.Y > FixedRowCount)
@@ -1342,7 +1348,7 @@ namespace pelmefen.TorroLor
                     break;
                 case Keys.Down:
                     if (this.selectedCell.Y < (RowCount - 1))
-                        SelectCell(new Point((SelectedCol == -1)?fixedRowCount:SelectedCol, ((SelectedRow + 1) < this.fixedRowCount) ? this.fixedRowCount : (SelectedRow + 1)), true);
+                        SelectCell(new Point((SelectedCol == -1)?fixedColCount:SelectedCol, ((SelectedRow + 1) < this.fixedRowCount) ? this.fixedRowCount : (SelectedRow + 1)), true);
                     break;
             }
         }
