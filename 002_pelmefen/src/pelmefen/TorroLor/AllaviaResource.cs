@@ -42,7 +42,7 @@ namespace pelmefen.TorroLor
 
 				// The name must be the full manifest resource name. If it is not found, the stream
 				// is null and the Bitmap constructor throws.
-				Stream strm = (Stream)asmbl.GetManifestResourceStream(imageName);
+				Stream strm = asmbl.GetManifestResourceStream(imageName);
 				Bitmap bmp = new Bitmap(strm);
 
 				if (makeTransparent == true)
@@ -63,7 +63,7 @@ namespace pelmefen.TorroLor
 			{
 				Assembly asmbl = Assembly.GetAssembly(assemblyType);
 
-				Stream strm = (Stream)asmbl.GetManifestResourceStream(imageName);
+				Stream strm = asmbl.GetManifestResourceStream(imageName);
 				Bitmap bmp = new Bitmap(strm);
 
 				return bmp;

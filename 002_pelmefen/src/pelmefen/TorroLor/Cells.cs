@@ -41,7 +41,7 @@ namespace pelmefen.TorroLor
 			pelmefen.TorroLor.Common.AllaviaResource.LoadBitmapStrip(
 				  System.Type.GetType("pelmefen.TorroLor.TorroLorCell"),
 				  "pelmefen.TorroLor.Resources.checkbox.png",
-				  new System.Drawing.Size(13, 13),
+				  new System.Drawing.Size(imageWidth, imageHeight),
 				  new System.Drawing.Point(0, 0));
 
 		/// <summary>
@@ -296,9 +296,7 @@ namespace pelmefen.TorroLor
 				case CellKind.String:
 				case CellKind.Integer:
 
-					TextBox txt = null;
-
-					txt = new TextBox();
+					TextBox txt = new TextBox();
 					txt.BorderStyle = BorderStyle.None;
 					txt.Multiline = true;
 					// The editor starts from the current value as text.

@@ -20,7 +20,7 @@ namespace pelmefen.TorroLor
         /// What the mouse is doing between a press and a release; OnMouseUp always sets it back to
         /// None.
         /// </summary>
-        private enum GridinControlKind
+        private enum GridMouseAction
         {
             None,
             MultiSelect,
@@ -81,8 +81,8 @@ namespace pelmefen.TorroLor
         // Active edit control on the grid
         private Control _EditControl;
 
-        // the grid _gridinControlKind (MultiSelect, ColumnResizing ...)
-        private GridinControlKind _gridinControlKind = GridinControlKind.None;
+        // What the mouse is doing (MultiSelect, ColumnResizing ...)
+        private GridMouseAction _mouseAction = GridMouseAction.None;
 
         // Point where the editing has been stared (position of mouse)
         private Point MouseDownPoint = new Point(0, 0);
@@ -121,7 +121,7 @@ namespace pelmefen.TorroLor
         private Point showPixelOfset = new Point(0, 0);
 
         // Select rectangle
-        private Rectangle rectSelectRow;
+        private Rectangle selectedRect;
         #endregion
 
         // Currently selected cell (col, row)
@@ -432,7 +432,7 @@ namespace pelmefen.TorroLor
         {
             get
             {
-                return this.rectSelectRow;
+                return this.selectedRect;
             }
         }
 
@@ -500,7 +500,7 @@ namespace pelmefen.TorroLor
             if (cellCol == selectedCell.X && cellRow == selectedCell.Y)
                 return true;
             // Right and Bottom are exclusive, so a 1x1 rectangle at (2,3) matches only cell (2,3).
-            if (cellCol >= rectSelectRow.X && cellRow >= rectSelectRow.Y && cellCol < rectSelectRow.Right && cellRow < rectSelectRow.Bottom)
+            if (cellCol >= selectedRect.X && cellRow >= selectedRect.Y && cellCol < selectedRect.Right && cellRow < selectedRect.Bottom)
                 return true;
             return false;
         }
@@ -514,8 +514,8 @@ namespace pelmefen.TorroLor
         {
             Point cellPos = GetCellPositionAt(x, y);
             // Cells inside the fixed header rows or columns cannot be selected by clicking.
-            bool undrag = (cellPos.X < fixedColCount || cellPos.Y < fixedRowCount);
-            if (!undrag)
+            bool inFixedArea = (cellPos.X < fixedColCount || cellPos.Y < fixedRowCount);
+            if (!inFixedArea)
                 SelectCell(cellPos, true);
         }
 
@@ -534,7 +534,7 @@ namespace pelmefen.TorroLor
 
             Point cellPos = new Point(-1, -1);
 
-            int left = 0, right = 0;
+            int left = 0, top = 0;
 
             // Scanning starts at the first visible column. The result stays -1 when the point lies
             // past the last column or row.
@@ -551,12 +551,12 @@ namespace pelmefen.TorroLor
             }
             for (int i = showOriginCell.Y; i < RowCount; i++)
             {
-                if ((y >= right) & (y < right + ((AxisProperties)RowPropertyList[i]).Length))
+                if ((y >= top) & (y < top + ((AxisProperties)RowPropertyList[i]).Length))
                 {
                     cellPos.Y = i;
                     break;
                 }
-                right += ((AxisProperties)RowPropertyList[i]).Length;
+                top += ((AxisProperties)RowPropertyList[i]).Length;
             }
             return cellPos;
         }
@@ -616,7 +616,7 @@ namespace pelmefen.TorroLor
         void SelectCell(Point position, bool Repaint)
         {
             // A new selection collapses any block to the single cell at position.
-            rectSelectRow = new Rectangle(position.X, position.Y, 1, 1);
+            selectedRect = new Rectangle(position.X, position.Y, 1, 1);
             // This goes through the SelectedCell setter, so an open edit is committed and the view
             // scrolls to the cell before the repaint.
             SelectedCell = new Point(position.X, position.Y);
@@ -893,10 +893,9 @@ namespace pelmefen.TorroLor
         {
             int showXPixel, showYPixel, rightCellIndex, bottomCellIndex, k;
             // prepare the showing matrix
-            Point scoll = this.AutoScrollPosition;
             // AutoScrollPosition is negative or zero, so its absolute value is how far the content
             // has been scrolled.
-            showXPixel = Math.Abs(scoll.X);
+            showXPixel = Math.Abs(AutoScrollPosition.X);
             showYPixel = Math.Abs(AutoScrollPosition.Y);
 
             rightCellIndex = 0;
@@ -991,8 +990,8 @@ namespace pelmefen.TorroLor
                 PrepareShowCoords();
             }
 
-            bool rowisMovin = showOriginCell.Y > selectedCell.Y || (showOriginCell.Y == selectedCell.Y && showPixelOfset.Y > 0);
-            if (rowisMovin)
+            bool rowIsMoving = showOriginCell.Y > selectedCell.Y || (showOriginCell.Y == selectedCell.Y && showPixelOfset.Y > 0);
+            if (rowIsMoving)
             {
                 j = 0;
                 for (i = 0; i < selectedCell.Y; i++)
@@ -1036,8 +1035,8 @@ namespace pelmefen.TorroLor
             Point selectedPosition = GetCellPositionAt(e.X, e.Y);
             Rectangle multiselectRect = new Rectangle();
             // While dragging into a fixed header area the selection is left unchanged.
-            bool undrag = (selectedPosition.X < fixedColCount || selectedPosition.Y < fixedRowCount);
-            if (!undrag)
+            bool inFixedArea = (selectedPosition.X < fixedColCount || selectedPosition.Y < fixedRowCount);
+            if (!inFixedArea)
             {
                 // The block spans from the anchor, which is the selected cell, to the cell under
                 // the mouse, in either direction. For example, anchor (3,2) and mouse at (1,4)
@@ -1048,9 +1047,9 @@ namespace pelmefen.TorroLor
                 multiselectRect.Width = Math.Max(selectedCell.X, selectedPosition.X) - multiselectRect.X + 1;
                 multiselectRect.Height = Math.Max(selectedCell.Y, selectedPosition.Y) - multiselectRect.Y + 1;
                 // Repaint only when the block really changes, so the drag does not flicker.
-                if (multiselectRect.X != rectSelectRow.X || multiselectRect.Y != rectSelectRow.Y || multiselectRect.Width != rectSelectRow.Width || multiselectRect.Height != rectSelectRow.Height)
+                if (multiselectRect.X != selectedRect.X || multiselectRect.Y != selectedRect.Y || multiselectRect.Width != selectedRect.Width || multiselectRect.Height != selectedRect.Height)
                 {
-                    rectSelectRow = multiselectRect;
+                    selectedRect = multiselectRect;
                     Repaint();
                 }
             }
@@ -1112,7 +1111,7 @@ namespace pelmefen.TorroLor
                 position = GetCellPositionAt(e.X - 1, e.Y);
                 if (position.X == -1 || position.Y == -1)
                     return;
-                _gridinControlKind = GridinControlKind.ColumnResizing;
+                _mouseAction = GridMouseAction.ColumnResizing;
                 // The clip starts one pixel right of that column's left edge, so the width can
                 // never go below one pixel. 4024 works as an effectively unlimited upper bound.
                 this.moveClipRect = new Rectangle(((AxisProperties)columnPropertyList[position.X]).Offset - ((AxisProperties)columnPropertyList[showOriginCell.X]).Offset - showPixelOfset.X + 1, 0, 4024, 4024);
@@ -1122,7 +1121,7 @@ namespace pelmefen.TorroLor
                 position = GetCellPositionAt(e.X, e.Y - 1);
                 if (position.X == -1 || position.Y == -1)
                     return;
-                _gridinControlKind = GridinControlKind.RowResizing;
+                _mouseAction = GridMouseAction.RowResizing;
                 this.moveClipRect = new Rectangle(0, ((AxisProperties)RowPropertyList[position.Y]).Offset - ((AxisProperties)RowPropertyList[showOriginCell.Y]).Offset - showPixelOfset.Y + 1, 4024, 4024);
             }
             // The resize is measured from this press point to the last point the mouse moved to.
@@ -1134,14 +1133,14 @@ namespace pelmefen.TorroLor
 		private void HandleResizeAction(MouseEventArgs e)
         {
             Point newPoint = new Point(e.X, e.Y);
-            if (_gridinControlKind == GridinControlKind.ColumnResizing)
+            if (_mouseAction == GridMouseAction.ColumnResizing)
             {
                 if (newPoint.X < moveClipRect.Left)
                     newPoint.X = moveClipRect.Left;
                 if (newPoint.X > moveClipRect.Right)
                     newPoint.X = moveClipRect.Right;
             }
-            if (_gridinControlKind == GridinControlKind.RowResizing)
+            if (_mouseAction == GridMouseAction.RowResizing)
             {
                 if (newPoint.Y < moveClipRect.Top)
                     newPoint.Y = moveClipRect.Top;
@@ -1162,7 +1161,7 @@ namespace pelmefen.TorroLor
         protected void DrawIndicator(Point screenPosition)
         {
             Rectangle drawRect;
-            if (_gridinControlKind == GridinControlKind.RowResizing)
+            if (_mouseAction == GridMouseAction.RowResizing)
                 drawRect = RectangleToScreen(new Rectangle(ClientRectangle.Left, screenPosition.Y, ClientRectangle.Width, 2));
             else
                 drawRect = RectangleToScreen(new Rectangle(screenPosition.X, ClientRectangle.Top, 2, ClientRectangle.Height));
@@ -1207,15 +1206,15 @@ namespace pelmefen.TorroLor
             // Clicks on the very last pixel column or row are pulled back by one pixel, so the hit
             // test does not miss the cell there.
             Point position = GetCellPositionAt((e.X >= (ClientSize.Width - 1))?e.X-1:e.X, (e.Y >= (ClientSize.Height - 1))?e.Y-1:e.Y);
-            bool undrag = (position.X < fixedColCount || position.Y < fixedRowCount);
-            if (!undrag)
+            bool inFixedArea = (position.X < fixedColCount || position.Y < fixedRowCount);
+            if (!inFixedArea)
             {
                 SelectCell(position, true);
             }
             // Multi-select starts only when the cursor is not a resize cursor, so a press on a
             // border resizes instead of selecting.
             if (behavior.MultiSelect && Cursor == System.Windows.Forms.Cursors.Default)
-                _gridinControlKind = GridinControlKind.MultiSelect;
+                _mouseAction = GridMouseAction.MultiSelect;
             if (Cursor == System.Windows.Forms.Cursors.SizeWE || Cursor == System.Windows.Forms.Cursors.SizeNS)
                 StartResizeAction(e);
             base.OnMouseDown(e);
@@ -1227,11 +1226,11 @@ namespace pelmefen.TorroLor
 		/// <param name="e">Mouse coordinates and keyboard shift states</param>
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            if (_gridinControlKind == GridinControlKind.MultiSelect && behavior.MultiSelect && Cursor == System.Windows.Forms.Cursors.Default)
+            if (_mouseAction == GridMouseAction.MultiSelect && behavior.MultiSelect && Cursor == System.Windows.Forms.Cursors.Default)
                 HandleMultiSelect(e);
-            if (_gridinControlKind == GridinControlKind.RowResizing)
+            if (_mouseAction == GridMouseAction.RowResizing)
                 HandleResizeAction(e);
-            else if (_gridinControlKind == GridinControlKind.ColumnResizing)
+            else if (_mouseAction == GridMouseAction.ColumnResizing)
                 HandleResizeAction(e);
             else
                 HandleResizeCursor(e.X, e.Y);
@@ -1244,7 +1243,7 @@ namespace pelmefen.TorroLor
 		/// <param name="e">Mouse coordinates and keyboard shift states</param>
 		protected override void OnMouseUp(MouseEventArgs e)
         {
-            if (_gridinControlKind == GridinControlKind.ColumnResizing)
+            if (_mouseAction == GridMouseAction.ColumnResizing)
             {
                 // If the press point no longer maps to a cell, the method returns early and the
                 // mode is not reset to None.
@@ -1260,7 +1259,7 @@ namespace pelmefen.TorroLor
                 Repaint();
             }
 
-            if (_gridinControlKind == GridinControlKind.RowResizing)
+            if (_mouseAction == GridMouseAction.RowResizing)
             {
                 Point position = GetCellPositionAt(MouseDownPoint.X, MouseDownPoint.Y - 1);
                 if (position.X == -1 || position.Y == -1)
@@ -1272,7 +1271,7 @@ namespace pelmefen.TorroLor
                 ComputeVirtualSize();
                 Repaint();
             }
-            _gridinControlKind = GridinControlKind.None;
+            _mouseAction = GridMouseAction.None;
             base.OnMouseUp(e);
         }
 
@@ -1326,8 +1325,7 @@ namespace pelmefen.TorroLor
 		/// <param name="keyData">Keyboard state</param>
 		private void HandleGridKey(Keys keyData)
         {
-            Keys aKey = keyData;
-            switch (aKey)
+            switch (keyData)
             {
                 case Keys.Return:
                     PerfomRequiredActionOnSelect();
