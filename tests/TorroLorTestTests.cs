@@ -242,13 +242,13 @@ namespace pelmefen.Tests
         {
             SelectBlock(2, 3, 2, 4);
             Get<CheckBox>("rowEnabledCheckBox").Checked = false;
-            Click("button2");
+            Click("rowAlignCenterButton");
             grid.RowProperty[4].UseLocalColors = true;
             Assert.Equal(HorizontalTextAlignment.Center, grid.RowProperty[3].HorizontalTextAlignment);
             Assert.False(grid.RowProperty[4].Enabled);
             Assert.True(grid.RowProperty[5].Enabled);
 
-            Click("button5");
+            Click("resetRowPropertiesButton");
             Assert.True(grid.RowProperty[4].Enabled);
             Assert.False(grid.RowProperty[4].UseLocalColors);
             Assert.False(grid.RowProperty[3].UseLocalAlignment);
@@ -259,13 +259,13 @@ namespace pelmefen.Tests
         {
             SelectBlock(2, 3, 3, 3);
             Get<CheckBox>("colEnabledCheckBox").Checked = false;
-            Click("button7");
+            Click("colAlignLeftButton");
             grid.ColumnProperty[3].UseLocalColors = true;
             Assert.Equal(HorizontalTextAlignment.Left, grid.ColumnProperty[2].HorizontalTextAlignment);
             Assert.False(grid.ColumnProperty[3].Enabled);
             Assert.True(grid.ColumnProperty[4].Enabled);
 
-            Click("button8");
+            Click("resetColPropertiesButton");
             Assert.True(grid.ColumnProperty[3].Enabled);
             Assert.False(grid.ColumnProperty[3].UseLocalColors);
             Assert.False(grid.ColumnProperty[2].UseLocalAlignment);

@@ -42,9 +42,9 @@ namespace TorroLorTest {
 
         private Label label4;
 
-        private Panel panel1;
+        private Panel cellColorPanel;
 
-        private Panel panel2;
+        private Panel cellBackPanel;
 
         private Label label5;
 
@@ -58,13 +58,13 @@ namespace TorroLorTest {
 
         private pelmefen.Controls.FloatPanel rowPropertiesFloatPanel;
 
-        private Button button2;
+        private Button rowAlignCenterButton;
 
-        private Button button3;
+        private Button rowAlignRightButton;
 
-        private Button button4;
+        private Button rowAlignLeftButton;
 
-        private Button button5;
+        private Button resetRowPropertiesButton;
 
         private Panel rowBackgroundColorPanel;
 
@@ -78,13 +78,13 @@ namespace TorroLorTest {
 
         private pelmefen.Controls.FloatPanel colPropertiesFloatPanel;
 
-        private Button button1;
+        private Button colAlignCenterButton;
 
-        private Button button6;
+        private Button colAlignRightButton;
 
-        private Button button7;
+        private Button colAlignLeftButton;
 
-        private Button button8;
+        private Button resetColPropertiesButton;
 
         private Panel colBackgroundColorPanel;
 
@@ -191,9 +191,9 @@ namespace TorroLorTest {
             // value back to every cell in the selection, not only the selected cell.
             this.enabledCheckBox.Checked = this.torroLor1[this.torroLor1.SelectedCell.X,
                 this.torroLor1.SelectedCell.Y].Enabled;
-            this.panel1.BackColor = this.torroLor1[this.torroLor1.SelectedCell.X,
+            this.cellColorPanel.BackColor = this.torroLor1[this.torroLor1.SelectedCell.X,
                 this.torroLor1.SelectedCell.Y].ForeColor;
-            this.panel2.BackColor = this.torroLor1[this.torroLor1.SelectedCell.X,
+            this.cellBackPanel.BackColor = this.torroLor1[this.torroLor1.SelectedCell.X,
                 this.torroLor1.SelectedCell.Y].BackColor;
 
             this.rowEnabledCheckBox.Checked = this.torroLor1.RowProperty[this.torroLor1.SelectedCell.Y].Enabled;
@@ -267,7 +267,7 @@ namespace TorroLorTest {
             return true;
         }
 
-        private void panel1_Click(object sender, EventArgs e) {
+        private void cellColorPanel_Click(object sender, EventArgs e) {
             // If the dialog is cancelled, nothing in the grid changes.
             if (!this.changeColor(sender)) {
                 return;
@@ -285,7 +285,7 @@ namespace TorroLorTest {
             this.torroLor1.Repaint();
         }
 
-        private void panel2_Click(object sender, EventArgs e) {
+        private void cellBackPanel_Click(object sender, EventArgs e) {
             if (!this.changeColor(sender)) {
                 return;
             }
@@ -375,15 +375,15 @@ namespace TorroLorTest {
             }
         }
 
-        private void button2_Click(object sender, EventArgs e) {
+        private void rowAlignLeftButton_Click(object sender, EventArgs e) {
             this.rowSetTextAlignment(HorizontalTextAlignment.Left);
         }
 
-        private void button3_Click(object sender, EventArgs e) {
+        private void rowAlignCenterButton_Click(object sender, EventArgs e) {
             this.rowSetTextAlignment(HorizontalTextAlignment.Center);
         }
 
-        private void button4_Click(object sender, EventArgs e) {
+        private void rowAlignRightButton_Click(object sender, EventArgs e) {
             this.rowSetTextAlignment(HorizontalTextAlignment.Right);
         }
 
@@ -419,7 +419,7 @@ namespace TorroLorTest {
         /// Puts the selected rows back on their inherited colour, font and alignment, and enables
         /// them again.
         /// </summary>
-        private void button5_Click(object sender, EventArgs e) {
+        private void resetRowPropertiesButton_Click(object sender, EventArgs e) {
             for (int r = this.torroLor1.SelectedRect.Y; r < this.torroLor1.SelectedRect.Y + this.torroLor1.SelectedRect.Height; r++) {
                 this.torroLor1.RowProperty[r].UseLocalColors = false;
                 this.torroLor1.RowProperty[r].UseLocalFont = false;
@@ -432,7 +432,7 @@ namespace TorroLorTest {
         /// Puts the selected columns back on their inherited colour, font and alignment, and
         /// enables them again.
         /// </summary>
-        private void button8_Click_1(object sender, EventArgs e) {
+        private void resetColPropertiesButton_Click(object sender, EventArgs e) {
             for (int c = this.torroLor1.SelectedRect.X; c < this.torroLor1.SelectedRect.X + this.torroLor1.SelectedRect.Width; c++) {
                 this.torroLor1.ColumnProperty[c].UseLocalColors = false;
                 this.torroLor1.ColumnProperty[c].UseLocalFont = false;
@@ -449,15 +449,15 @@ namespace TorroLorTest {
             }
         }
 
-        private void button6_Click(object sender, EventArgs e) {
+        private void colAlignLeftButton_Click(object sender, EventArgs e) {
             this.colSetTextAlignment(HorizontalTextAlignment.Left);
         }
 
-        private void button7_Click(object sender, EventArgs e) {
+        private void colAlignCenterButton_Click(object sender, EventArgs e) {
             this.colSetTextAlignment(HorizontalTextAlignment.Center);
         }
 
-        private void button8_Click(object sender, EventArgs e) {
+        private void colAlignRightButton_Click(object sender, EventArgs e) {
             this.colSetTextAlignment(HorizontalTextAlignment.Right);
         }
 
@@ -513,20 +513,20 @@ namespace TorroLorTest {
             this.bevelTopControl = new pelmefen.Controls.Bevel();
             this.categoryPanels1 = new pelmefen.Controls.CategoryPanels();
             this.colPropertiesFloatPanel = new pelmefen.Controls.FloatPanel();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button6 = new System.Windows.Forms.Button();
-            this.button7 = new System.Windows.Forms.Button();
-            this.button8 = new System.Windows.Forms.Button();
+            this.colAlignCenterButton = new System.Windows.Forms.Button();
+            this.colAlignRightButton = new System.Windows.Forms.Button();
+            this.colAlignLeftButton = new System.Windows.Forms.Button();
+            this.resetColPropertiesButton = new System.Windows.Forms.Button();
             this.colBackgroundColorPanel = new System.Windows.Forms.Panel();
             this.label8 = new System.Windows.Forms.Label();
             this.colForegroundColorPanel = new System.Windows.Forms.Panel();
             this.label9 = new System.Windows.Forms.Label();
             this.colEnabledCheckBox = new System.Windows.Forms.CheckBox();
             this.rowPropertiesFloatPanel = new pelmefen.Controls.FloatPanel();
-            this.button2 = new System.Windows.Forms.Button();
-            this.button3 = new System.Windows.Forms.Button();
-            this.button4 = new System.Windows.Forms.Button();
-            this.button5 = new System.Windows.Forms.Button();
+            this.rowAlignCenterButton = new System.Windows.Forms.Button();
+            this.rowAlignRightButton = new System.Windows.Forms.Button();
+            this.rowAlignLeftButton = new System.Windows.Forms.Button();
+            this.resetRowPropertiesButton = new System.Windows.Forms.Button();
             this.rowBackgroundColorPanel = new System.Windows.Forms.Panel();
             this.label6 = new System.Windows.Forms.Label();
             this.rowForegroundColorPanel = new System.Windows.Forms.Panel();
@@ -540,9 +540,9 @@ namespace TorroLorTest {
             this.alignRightButton = new System.Windows.Forms.Button();
             this.alignLeftButton = new System.Windows.Forms.Button();
             this.resetButton = new System.Windows.Forms.Button();
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.cellBackPanel = new System.Windows.Forms.Panel();
             this.label5 = new System.Windows.Forms.Label();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.cellColorPanel = new System.Windows.Forms.Panel();
             this.label4 = new System.Windows.Forms.Label();
             this.enabledCheckBox = new System.Windows.Forms.CheckBox();
             this.globalParametersFloatPanel = new pelmefen.Controls.FloatPanel();
@@ -616,10 +616,10 @@ namespace TorroLorTest {
             // 
             // colPropertiesFloatPanel.ControlsPanel
             // 
-            this.colPropertiesFloatPanel.ControlsPanel.Controls.Add(this.button1);
-            this.colPropertiesFloatPanel.ControlsPanel.Controls.Add(this.button6);
-            this.colPropertiesFloatPanel.ControlsPanel.Controls.Add(this.button7);
-            this.colPropertiesFloatPanel.ControlsPanel.Controls.Add(this.button8);
+            this.colPropertiesFloatPanel.ControlsPanel.Controls.Add(this.colAlignCenterButton);
+            this.colPropertiesFloatPanel.ControlsPanel.Controls.Add(this.colAlignRightButton);
+            this.colPropertiesFloatPanel.ControlsPanel.Controls.Add(this.colAlignLeftButton);
+            this.colPropertiesFloatPanel.ControlsPanel.Controls.Add(this.resetColPropertiesButton);
             this.colPropertiesFloatPanel.ControlsPanel.Controls.Add(this.colBackgroundColorPanel);
             this.colPropertiesFloatPanel.ControlsPanel.Controls.Add(this.label8);
             this.colPropertiesFloatPanel.ControlsPanel.Controls.Add(this.colForegroundColorPanel);
@@ -639,45 +639,45 @@ namespace TorroLorTest {
             this.colPropertiesFloatPanel.TabIndex = 3;
             this.colPropertiesFloatPanel.Title = "Col properties";
             // 
-            // button1
+            // colAlignCenterButton
             // 
-            this.button1.Image = global::TorroLorTest.Properties.Resources.align_center;
-            this.button1.Location = new System.Drawing.Point(136, 8);
-            this.button1.Name = "colAlignCenterButton";
-            this.button1.Size = new System.Drawing.Size(28, 26);
-            this.button1.TabIndex = 26;
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button7_Click);
+            this.colAlignCenterButton.Image = global::TorroLorTest.Properties.Resources.align_center;
+            this.colAlignCenterButton.Location = new System.Drawing.Point(136, 8);
+            this.colAlignCenterButton.Name = "colAlignCenterButton";
+            this.colAlignCenterButton.Size = new System.Drawing.Size(28, 26);
+            this.colAlignCenterButton.TabIndex = 26;
+            this.colAlignCenterButton.UseVisualStyleBackColor = true;
+            this.colAlignCenterButton.Click += new System.EventHandler(this.colAlignCenterButton_Click);
             // 
-            // button6
+            // colAlignRightButton
             // 
-            this.button6.Image = global::TorroLorTest.Properties.Resources.align_right;
-            this.button6.Location = new System.Drawing.Point(170, 8);
-            this.button6.Name = "colAlignRightButton";
-            this.button6.Size = new System.Drawing.Size(28, 26);
-            this.button6.TabIndex = 25;
-            this.button6.UseVisualStyleBackColor = true;
-            this.button6.Click += new System.EventHandler(this.button8_Click);
+            this.colAlignRightButton.Image = global::TorroLorTest.Properties.Resources.align_right;
+            this.colAlignRightButton.Location = new System.Drawing.Point(170, 8);
+            this.colAlignRightButton.Name = "colAlignRightButton";
+            this.colAlignRightButton.Size = new System.Drawing.Size(28, 26);
+            this.colAlignRightButton.TabIndex = 25;
+            this.colAlignRightButton.UseVisualStyleBackColor = true;
+            this.colAlignRightButton.Click += new System.EventHandler(this.colAlignRightButton_Click);
             // 
-            // button7
+            // colAlignLeftButton
             // 
-            this.button7.Image = global::TorroLorTest.Properties.Resources.align_left;
-            this.button7.Location = new System.Drawing.Point(102, 8);
-            this.button7.Name = "colAlignLeftButton";
-            this.button7.Size = new System.Drawing.Size(28, 26);
-            this.button7.TabIndex = 24;
-            this.button7.UseVisualStyleBackColor = true;
-            this.button7.Click += new System.EventHandler(this.button6_Click);
+            this.colAlignLeftButton.Image = global::TorroLorTest.Properties.Resources.align_left;
+            this.colAlignLeftButton.Location = new System.Drawing.Point(102, 8);
+            this.colAlignLeftButton.Name = "colAlignLeftButton";
+            this.colAlignLeftButton.Size = new System.Drawing.Size(28, 26);
+            this.colAlignLeftButton.TabIndex = 24;
+            this.colAlignLeftButton.UseVisualStyleBackColor = true;
+            this.colAlignLeftButton.Click += new System.EventHandler(this.colAlignLeftButton_Click);
             // 
-            // button8
+            // resetColPropertiesButton
             // 
-            this.button8.Location = new System.Drawing.Point(83, 97);
-            this.button8.Name = "resetColPropertiesButton";
-            this.button8.Size = new System.Drawing.Size(114, 24);
-            this.button8.TabIndex = 23;
-            this.button8.Text = "Reset";
-            this.button8.UseVisualStyleBackColor = true;
-            this.button8.Click += new System.EventHandler(this.button8_Click_1);
+            this.resetColPropertiesButton.Location = new System.Drawing.Point(83, 97);
+            this.resetColPropertiesButton.Name = "resetColPropertiesButton";
+            this.resetColPropertiesButton.Size = new System.Drawing.Size(114, 24);
+            this.resetColPropertiesButton.TabIndex = 23;
+            this.resetColPropertiesButton.Text = "Reset";
+            this.resetColPropertiesButton.UseVisualStyleBackColor = true;
+            this.resetColPropertiesButton.Click += new System.EventHandler(this.resetColPropertiesButton_Click);
             // 
             // colBackgroundColorPanel
             // 
@@ -729,10 +729,10 @@ namespace TorroLorTest {
             // 
             // rowPropertiesFloatPanel.ControlsPanel
             // 
-            this.rowPropertiesFloatPanel.ControlsPanel.Controls.Add(this.button2);
-            this.rowPropertiesFloatPanel.ControlsPanel.Controls.Add(this.button3);
-            this.rowPropertiesFloatPanel.ControlsPanel.Controls.Add(this.button4);
-            this.rowPropertiesFloatPanel.ControlsPanel.Controls.Add(this.button5);
+            this.rowPropertiesFloatPanel.ControlsPanel.Controls.Add(this.rowAlignCenterButton);
+            this.rowPropertiesFloatPanel.ControlsPanel.Controls.Add(this.rowAlignRightButton);
+            this.rowPropertiesFloatPanel.ControlsPanel.Controls.Add(this.rowAlignLeftButton);
+            this.rowPropertiesFloatPanel.ControlsPanel.Controls.Add(this.resetRowPropertiesButton);
             this.rowPropertiesFloatPanel.ControlsPanel.Controls.Add(this.rowBackgroundColorPanel);
             this.rowPropertiesFloatPanel.ControlsPanel.Controls.Add(this.label6);
             this.rowPropertiesFloatPanel.ControlsPanel.Controls.Add(this.rowForegroundColorPanel);
@@ -752,45 +752,45 @@ namespace TorroLorTest {
             this.rowPropertiesFloatPanel.TabIndex = 2;
             this.rowPropertiesFloatPanel.Title = "Row properties";
             // 
-            // button2
+            // rowAlignCenterButton
             // 
-            this.button2.Image = global::TorroLorTest.Properties.Resources.align_center;
-            this.button2.Location = new System.Drawing.Point(136, 8);
-            this.button2.Name = "rowAlignCenterButton";
-            this.button2.Size = new System.Drawing.Size(28, 26);
-            this.button2.TabIndex = 17;
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button3_Click);
+            this.rowAlignCenterButton.Image = global::TorroLorTest.Properties.Resources.align_center;
+            this.rowAlignCenterButton.Location = new System.Drawing.Point(136, 8);
+            this.rowAlignCenterButton.Name = "rowAlignCenterButton";
+            this.rowAlignCenterButton.Size = new System.Drawing.Size(28, 26);
+            this.rowAlignCenterButton.TabIndex = 17;
+            this.rowAlignCenterButton.UseVisualStyleBackColor = true;
+            this.rowAlignCenterButton.Click += new System.EventHandler(this.rowAlignCenterButton_Click);
             // 
-            // button3
+            // rowAlignRightButton
             // 
-            this.button3.Image = global::TorroLorTest.Properties.Resources.align_right;
-            this.button3.Location = new System.Drawing.Point(170, 8);
-            this.button3.Name = "rowAlignRightButton";
-            this.button3.Size = new System.Drawing.Size(28, 26);
-            this.button3.TabIndex = 16;
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button4_Click);
+            this.rowAlignRightButton.Image = global::TorroLorTest.Properties.Resources.align_right;
+            this.rowAlignRightButton.Location = new System.Drawing.Point(170, 8);
+            this.rowAlignRightButton.Name = "rowAlignRightButton";
+            this.rowAlignRightButton.Size = new System.Drawing.Size(28, 26);
+            this.rowAlignRightButton.TabIndex = 16;
+            this.rowAlignRightButton.UseVisualStyleBackColor = true;
+            this.rowAlignRightButton.Click += new System.EventHandler(this.rowAlignRightButton_Click);
             // 
-            // button4
+            // rowAlignLeftButton
             // 
-            this.button4.Image = global::TorroLorTest.Properties.Resources.align_left;
-            this.button4.Location = new System.Drawing.Point(102, 8);
-            this.button4.Name = "rowAlignLeftButton";
-            this.button4.Size = new System.Drawing.Size(28, 26);
-            this.button4.TabIndex = 15;
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button2_Click);
+            this.rowAlignLeftButton.Image = global::TorroLorTest.Properties.Resources.align_left;
+            this.rowAlignLeftButton.Location = new System.Drawing.Point(102, 8);
+            this.rowAlignLeftButton.Name = "rowAlignLeftButton";
+            this.rowAlignLeftButton.Size = new System.Drawing.Size(28, 26);
+            this.rowAlignLeftButton.TabIndex = 15;
+            this.rowAlignLeftButton.UseVisualStyleBackColor = true;
+            this.rowAlignLeftButton.Click += new System.EventHandler(this.rowAlignLeftButton_Click);
             // 
-            // button5
+            // resetRowPropertiesButton
             // 
-            this.button5.Location = new System.Drawing.Point(83, 97);
-            this.button5.Name = "resetRowPropertiesButton";
-            this.button5.Size = new System.Drawing.Size(114, 24);
-            this.button5.TabIndex = 14;
-            this.button5.Text = "Reset";
-            this.button5.UseVisualStyleBackColor = true;
-            this.button5.Click += new System.EventHandler(this.button5_Click);
+            this.resetRowPropertiesButton.Location = new System.Drawing.Point(83, 97);
+            this.resetRowPropertiesButton.Name = "resetRowPropertiesButton";
+            this.resetRowPropertiesButton.Size = new System.Drawing.Size(114, 24);
+            this.resetRowPropertiesButton.TabIndex = 14;
+            this.resetRowPropertiesButton.Text = "Reset";
+            this.resetRowPropertiesButton.UseVisualStyleBackColor = true;
+            this.resetRowPropertiesButton.Click += new System.EventHandler(this.resetRowPropertiesButton_Click);
             // 
             // rowBackgroundColorPanel
             // 
@@ -849,9 +849,9 @@ namespace TorroLorTest {
             this.cellPropertiesFloatPanel.ControlsPanel.Controls.Add(this.alignRightButton);
             this.cellPropertiesFloatPanel.ControlsPanel.Controls.Add(this.alignLeftButton);
             this.cellPropertiesFloatPanel.ControlsPanel.Controls.Add(this.resetButton);
-            this.cellPropertiesFloatPanel.ControlsPanel.Controls.Add(this.panel2);
+            this.cellPropertiesFloatPanel.ControlsPanel.Controls.Add(this.cellBackPanel);
             this.cellPropertiesFloatPanel.ControlsPanel.Controls.Add(this.label5);
-            this.cellPropertiesFloatPanel.ControlsPanel.Controls.Add(this.panel1);
+            this.cellPropertiesFloatPanel.ControlsPanel.Controls.Add(this.cellColorPanel);
             this.cellPropertiesFloatPanel.ControlsPanel.Controls.Add(this.label4);
             this.cellPropertiesFloatPanel.ControlsPanel.Controls.Add(this.enabledCheckBox);
             this.cellPropertiesFloatPanel.ControlsPanel.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -937,13 +937,13 @@ namespace TorroLorTest {
             this.resetButton.UseVisualStyleBackColor = true;
             this.resetButton.Click += new System.EventHandler(this.resetButton_Click);
             // 
-            // panel2
+            // cellBackPanel
             // 
-            this.panel2.Location = new System.Drawing.Point(85, 69);
-            this.panel2.Name = "cellBackPanel";
-            this.panel2.Size = new System.Drawing.Size(115, 21);
-            this.panel2.TabIndex = 4;
-            this.panel2.Click += new System.EventHandler(this.panel2_Click);
+            this.cellBackPanel.Location = new System.Drawing.Point(85, 69);
+            this.cellBackPanel.Name = "cellBackPanel";
+            this.cellBackPanel.Size = new System.Drawing.Size(115, 21);
+            this.cellBackPanel.TabIndex = 4;
+            this.cellBackPanel.Click += new System.EventHandler(this.cellBackPanel_Click);
             // 
             // label5
             // 
@@ -954,13 +954,13 @@ namespace TorroLorTest {
             this.label5.TabIndex = 3;
             this.label5.Text = "Cell back";
             // 
-            // panel1
+            // cellColorPanel
             // 
-            this.panel1.Location = new System.Drawing.Point(85, 42);
-            this.panel1.Name = "cellColorPanel";
-            this.panel1.Size = new System.Drawing.Size(115, 21);
-            this.panel1.TabIndex = 2;
-            this.panel1.Click += new System.EventHandler(this.panel1_Click);
+            this.cellColorPanel.Location = new System.Drawing.Point(85, 42);
+            this.cellColorPanel.Name = "cellColorPanel";
+            this.cellColorPanel.Size = new System.Drawing.Size(115, 21);
+            this.cellColorPanel.TabIndex = 2;
+            this.cellColorPanel.Click += new System.EventHandler(this.cellColorPanel_Click);
             // 
             // label4
             // 
