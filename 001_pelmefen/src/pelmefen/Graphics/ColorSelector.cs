@@ -12,8 +12,8 @@ namespace pelmefen.Graphics
     [DefaultProperty("ForegroundColor")]
     public partial class ColorSelector : UserControl
     {
-        private EventHandler ForegroundColorChanging;
-        private EventHandler BackgroundColorChanging;
+        private EventHandler foregroundColorChanged;
+        private EventHandler backgroundColorChanged;
 
         /// <summary>
         /// Runs before the constructor body, so the palette exists when it is assigned.
@@ -44,9 +44,9 @@ namespace pelmefen.Graphics
                 fgColorPanel.BackColor = value;
                 // Fires on every set, even if the colour is unchanged, after the panel already
                 // shows the new colour.
-                if (ForegroundColorChanging != null)
+                if (foregroundColorChanged != null)
                 {
-                    ForegroundColorChanging.Invoke(this, new EventArgs());
+                    foregroundColorChanged.Invoke(this, new EventArgs());
 
                 }
             }
@@ -63,23 +63,23 @@ namespace pelmefen.Graphics
             set
             {
                 bgColorPanel.BackColor = value;
-                if (BackgroundColorChanging != null)
+                if (backgroundColorChanged != null)
                 {
-                    BackgroundColorChanging.Invoke(this, new EventArgs());
+                    backgroundColorChanged.Invoke(this, new EventArgs());
                 }
             }
         }
 
         public event EventHandler ForegroundColorChanged
         {
-            add { ForegroundColorChanging += value; }
-            remove { ForegroundColorChanging -= value; }
+            add { foregroundColorChanged += value; }
+            remove { foregroundColorChanged -= value; }
         }
 
         public event EventHandler BackgroundColorChanged
         {
-            add { BackgroundColorChanging += value; }
-            remove { BackgroundColorChanging -= value; }
+            add { backgroundColorChanged += value; }
+            remove { backgroundColorChanged -= value; }
         }
 
         void paletteBox_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
